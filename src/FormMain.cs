@@ -6,10 +6,8 @@ using System.Windows.Forms;
 
 using Ice.Lib;
 using Ice.Lib.Framework;
-using Ice.BO;
 using Ice.Lib.Customization;
 using Ice.Core;
-using Ice.Contracts;
 
 using Ice.UI.FormFunctions;
 using Infragistics.Win.UltraWinToolbars;
