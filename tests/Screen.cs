@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Erp.UI.Proc.BankFileImportExpress;
@@ -51,6 +52,38 @@ namespace Tests
             {
                 Form.Close();
             }
+        }
+    }
+
+    /// <summary>Standard output while an action runs; each line followed by what note() says then.</summary>
+    internal sealed class Output : StringWriter
+    {
+        private readonly Func<string> note;
+
+        private Output(Func<string> note)
+        {
+            this.note = note;
+        }
+
+        public override void WriteLine(string value)
+        {
+            base.WriteLine(note == null ? value : value + " | " + note());
+        }
+
+        public static string Of(Action action, Func<string> note = null)
+        {
+            Output output = new Output(note);
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
         }
     }
 }
