@@ -170,8 +170,6 @@ namespace Ice.Lib.Framework
     /// <summary>A drop-down list of a table's rows, shown by DisplayMember, valued by ValueMember.</summary>
     public class EpiUltraCombo : ComboBox, ISupportInitialize, IEpiBound
     {
-        private string[] columnFilter;
-
         public EpiUltraCombo()
         {
             DisplayLayout = new UltraGridLayout();
@@ -197,11 +195,8 @@ namespace Ice.Lib.Framework
 
         public bool RetrieveOnActivate { get; set; }
 
-        /// <summary>The columns the drop-down shows; a plain combo shows DisplayMember alone.</summary>
-        public void SetColumnFilter(string[] columns)
-        {
-            columnFilter = columns;
-        }
+        /// <summary>The columns the drop-down shows: a plain combo shows DisplayMember alone.</summary>
+        public void SetColumnFilter(string[] columns) { }
 
         object IEpiBound.BoundValue
         {
@@ -319,14 +314,9 @@ namespace Ice.Lib.Report
 
 namespace Ice.Lib.Customization
 {
-    /// <summary>Sequences a transaction's data retrievals: the stand-in only holds the transaction.</summary>
+    /// <summary>Sequences a transaction's data retrievals: the stand-in transaction retrieves at once.</summary>
     public class EpiRetrievalSequencer
     {
-        private readonly EpiTransaction transaction;
-
-        public EpiRetrievalSequencer(EpiTransaction transaction)
-        {
-            this.transaction = transaction;
-        }
+        public EpiRetrievalSequencer(EpiTransaction transaction) { }
     }
 }
