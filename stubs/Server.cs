@@ -124,10 +124,11 @@ namespace Erp.Proxy.Proc
 
         public BankFileImportExpressDataSet GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
+            string key = TaskKey(agentID, agentSchedNum, agentTaskNum);
             BankFileImportExpressDataSet ds;
-            if (!store.AgentTasks.TryGetValue(TaskKey(agentID, agentSchedNum, agentTaskNum), out ds))
+            if (!store.AgentTasks.TryGetValue(key, out ds))
             {
-                throw new Ice.Common.BusinessObjectException("Agent task not found: " + TaskKey(agentID, agentSchedNum, agentTaskNum));
+                throw new Ice.Common.BusinessObjectException("Agent task not found: " + key);
             }
             return Copy(ds);
         }
