@@ -44,7 +44,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AgentTaskComesBackIntoTheLoadedRow()
+        public void AgentTaskComesBackIntoTheParameters()
         {
             Ice.Core.Session session = new Ice.Core.Session();
             BankFileImportExpressAdapter adapter = Connect(session);
@@ -60,7 +60,12 @@ namespace Tests
 
             BankFileImportExpressAdapter empty = Connect(session);
             empty.GetParamsFromAgent("SystemTaskAgent", 1, 7);
-            Assert.Equal(0, empty.BankFileImportExpressData.BankFileImportExpressParam.Count);
+            Assert.Equal("CR05", Row(empty)["GroupID"]);
+
+            // A task that holds no parameter row leaves the loaded row as it is.
+            Connect(session).SubmitToAgent("SystemTaskAgent", 1, 8);
+            adapter.GetParamsFromAgent("SystemTaskAgent", 1, 8);
+            Assert.Equal("CR05", Row(adapter)["GroupID"]);
         }
 
         [Fact]

@@ -104,7 +104,7 @@ namespace Erp.Adapters
             try
             {
                 result = procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
-                if (BankFileImportExpressData.BankFileImportExpressParam.Count > 0)
+                if (result.BankFileImportExpressParam.Count > 0)
                 {
                     BankFileImportExpressData.Clear();
                     BankFileImportExpressData.Merge(result, false, System.Data.MissingSchemaAction.Ignore);
